@@ -37,6 +37,7 @@ namespace Sobaya
 
 		protected override void Initialize ()
 		{
+			GameManager.Initialize ();
 			base.Initialize ();
 		}
 
