@@ -41,8 +41,10 @@ namespace Microsoft.Xna.Framework
 		{
 			MouseState mouse = Mouse.GetState ();
 			bool pressed = mouse.LeftButton == ButtonState.Pressed;
-			if (pressed || wasPressed)
-				AddEvent (0, pressed ? (wasPressed ? TouchLocationState.Moved : TouchLocationState.Pressed) : TouchLocationState.Released, mouse.Position.ToVector2 ());
+			if (pressed)
+				AddEvent (0, wasPressed ? TouchLocationState.Moved : TouchLocationState.Pressed, mouse.Position.ToVector2 ());
+			else if (wasPressed)
+				AddEvent (0, TouchLocationState.Released, mouse.Position.ToVector2 ());
 			wasPressed = pressed;
 		}
 	}
