@@ -22,7 +22,6 @@ namespace Sobaya.Input
 		public static bool WasTouched(Rectangle rect)
 		{
 			foreach (TouchLocation touch in touchCollection) {
-				TouchLocationState tstate = touch.State;
 				// Only touches that begin in this frame count, so holding a finger down does not
 				// fire again.
 				if(touch.State == TouchLocationState.Pressed){
@@ -40,7 +39,6 @@ namespace Sobaya.Input
 		public static List<Vector2> TouchedPoint(){
 			List<Vector2> list = new List<Vector2> ();
 			foreach (TouchLocation touch in touchCollection) {
-				TouchLocationState tstate = touch.State;
 				if(touch.State == TouchLocationState.Pressed){
 					list.Add(new Vector2(touch.Position.X, touch.Position.Y));
 				}
