@@ -53,8 +53,8 @@ namespace Sobaya
 			SceneManager.ChangeScene (SceneType.Title);
 
 			// For example, a 1280x720 back buffer gives a scale of 1.6 by 1.5.
-			float ratioX = (float)GraphicsDevice.PresentationParameters.BackBufferWidth / baseScreenSize.X;
-			float ratioY = (float)GraphicsDevice.PresentationParameters.BackBufferHeight / baseScreenSize.Y;
+			float ratioX = GraphicsDevice.PresentationParameters.BackBufferWidth / baseScreenSize.X;
+			float ratioY = GraphicsDevice.PresentationParameters.BackBufferHeight / baseScreenSize.Y;
 			Vector3 screenScalefactor = new Vector3 (ratioX, ratioY, 1.0f);
 			globalTransformation = Matrix.CreateScale (screenScalefactor);
 		}
