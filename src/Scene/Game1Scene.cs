@@ -37,7 +37,7 @@ namespace Sobaya.Scene
 		{
 			Rect = new Rectangle (0, 0, SobayaGame.WindowWidth, SobayaGame.WindowHeight);
 			Sobaya = Image.Sobaya;
-			XD = global::Sobaya.Audio.Sound.XD;
+			XD = Sound.XD;
 		}
 
 		public void Initialize()
